@@ -1,0 +1,3 @@
+using System.Windows.Forms;
+using System.Resources;
+using System.Diagnostics;
