@@ -1,3 +1,0 @@
-using System.Windows.Forms;
-using System.Resources;
-using System.Diagnostics;
