@@ -31,23 +31,34 @@ namespace PELDENOR.Tests
             return (T)typeof(Form1).GetField(field, Private).GetValue(Form);
         }
 
-        public void Click(string handler, EventArgs e = null)
+        void Call(string handler, EventArgs e)
         {
-            typeof(Form1).GetMethod(handler, Private).Invoke(Form, new object[] { null, e ?? EventArgs.Empty });
+            typeof(Form1).GetMethod(handler, Private).Invoke(Form, new object[] { null, e });
+        }
+
+        public void Click(string handler)
+        {
+            Call(handler, EventArgs.Empty);
         }
 
         public void Link(string handler)
         {
-            Click(handler, new LinkLabelLinkClickedEventArgs(null));
+            Call(handler, new LinkLabelLinkClickedEventArgs(null));
         }
 
         /// <summary>Runs the receive handler on a thread of its own, as the runtime's event thread would.</summary>
         public void DataReceived()
         {
-            var thread = new Thread(() => Click("serialPort1_DataReceived"));
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { Call("serialPort1_DataReceived", null); }
+                catch (Exception e) { error = e; }
+            });
             thread.Start();
             while (thread.IsAlive)
                 Application.DoEvents();
+            Assert.Null(error);
         }
 
         public string Text(string control)
