@@ -37,6 +37,14 @@ namespace PELDENOR.Tests
                 window.Click("Uart_Bt_Click");
                 Assert.False(port.IsOpen);
                 Assert.Equal("打开串口", window.Text("Uart_Bt"));
+
+                window.Link("EN_LB_LinkClicked");
+                window.Click("Uart_Bt_Click");
+                Assert.True(port.IsOpen);
+                Assert.Equal("Close Uart", window.Text("Uart_Bt"));
+                window.Click("Uart_Bt_Click");
+                Assert.False(port.IsOpen);
+                Assert.Equal("Open Uart", window.Text("Uart_Bt"));
             }
         }
 
@@ -81,12 +89,17 @@ namespace PELDENOR.Tests
             using (var window = new Window())
             {
                 window.OpenPort();
-                window.Click("button2_Click");
-                window.Click("Read_Cmd_Click");
-                AssertFactoryValues(window);
-                Assert.Equal("V1.0", window.Text("ver_txt"));
-                Assert.Equal("1F2E", window.Text("shortaddr_txt"));
-                Assert.Equal("00124B0001A2B3C4", window.Text("longaddr_txt"));
+                // Without echo the value is the reply's first line; with echo, the line after the command.
+                foreach (string mode in new[] { "", "button2_Click" })
+                {
+                    if (mode != "")
+                        window.Click(mode);
+                    window.Click("Read_Cmd_Click");
+                    AssertFactoryValues(window);
+                    Assert.Equal("V1.0", window.Text("ver_txt"));
+                    Assert.Equal("1F2E", window.Text("shortaddr_txt"));
+                    Assert.Equal("00124B0001A2B3C4", window.Text("longaddr_txt"));
+                }
             }
         }
 
