@@ -67,9 +67,12 @@ namespace PELDENOR.Tests
             }
         }
 
-        /// <summary>Checks every field against the module's factory table.</summary>
+        /// <summary>Checks every field against the module's factory table, version and addresses.</summary>
         static void AssertFactoryValues(Window window)
         {
+            Assert.Equal("V1.0", window.Text("ver_txt"));
+            Assert.Equal("1F2E", window.Text("shortaddr_txt"));
+            Assert.Equal("00124B0001A2B3C4", window.Text("longaddr_txt"));
             Assert.Equal("普通节点", window.Text("role_cb"));
             Assert.Equal("标准传输模式(GFSK)", window.Text("transmode_cb"));
             Assert.Equal("极高", window.Text("power_cb"));
@@ -90,16 +93,11 @@ namespace PELDENOR.Tests
             {
                 window.OpenPort();
                 // Without echo the value is the reply's first line; with echo, the line after the command.
-                foreach (string mode in new[] { "", "button2_Click" })
-                {
-                    if (mode != "")
-                        window.Click(mode);
-                    window.Click("Read_Cmd_Click");
-                    AssertFactoryValues(window);
-                    Assert.Equal("V1.0", window.Text("ver_txt"));
-                    Assert.Equal("1F2E", window.Text("shortaddr_txt"));
-                    Assert.Equal("00124B0001A2B3C4", window.Text("longaddr_txt"));
-                }
+                window.Click("Read_Cmd_Click");
+                AssertFactoryValues(window);
+                window.Click("button2_Click");
+                window.Click("Read_Cmd_Click");
+                AssertFactoryValues(window);
             }
         }
 
