@@ -284,7 +284,10 @@ namespace PELDENOR
                                             // so Length / 2 is the entry count per language. This
                                             // holds only while there are exactly two language
                                             // rows. Each entry is "label&value": the label is
-                                            // shown and the value is sent.
+                                            // shown and the value is sent. A combo whose text
+                                            // matches no label skips this command, as an empty
+                                            // box does.
+                                            send_enable = false;
                                             for (int i = 0; i < cmd_control.CMD_PARA_LIST.Length / 2; i++)
                                             {
                                                 string[] str = cmd_control.CMD_PARA_LIST[language,i].Split('&');
@@ -294,9 +297,10 @@ namespace PELDENOR
                                                 {
                                                     cmd_control.COMBOBOX.SelectedIndex = i;
                                                     st = st + str[1] + "\r\n";
+                                                    send_enable = true;
                                                     // The combo is emptied once its value is taken, so
-                                                    // after a write the field shows nothing until the
-                                                    // next read.
+                                                    // after a write the field shows nothing, and is not
+                                                    // written again, until the next read.
                                                     cmd_control.COMBOBOX.SelectedIndex = -1;
                                                     break;
                                                 }
@@ -410,8 +414,16 @@ namespace PELDENOR
                 // it. Without this the event thread would take the reply and the field would stay
                 // empty.
                 uart_flag = true;
-                sleep_up();
-                read_cmd();
+                // A closed port, before the read or closed during its waits, ends it here.
+                try
+                {
+                    sleep_up();
+                    read_cmd();
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
                 // Cleared so that later replies, such as those after a write, go to the log again.
                 uart_flag = false;
 
@@ -424,8 +436,15 @@ namespace PELDENOR
             {
                 // Write does not set uart_flag, so replies to each write are logged by
                 // DataReceived rather than parsed into fields.
-                sleep_up();
-                write_cmd();
+                try
+                {
+                    sleep_up();
+                    write_cmd();
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
             }
 
         #endregion
@@ -447,8 +466,15 @@ namespace PELDENOR
             {
                 // There is no wait and no reply handling here; whatever the module answers reaches
                 // the log through DataReceived.
-                sleep_up();
-                SER_WRITE("AT+RSTART\r\n");
+                try
+                {
+                    sleep_up();
+                    SER_WRITE("AT+RSTART\r\n");
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
 
             }
 
@@ -457,8 +483,15 @@ namespace PELDENOR
             /// </summary>
             private void RE_Click(object sender, EventArgs e)
             {
-                sleep_up();
-                SER_WRITE("AT+DFCFG\r\n");
+                try
+                {
+                    sleep_up();
+                    SER_WRITE("AT+DFCFG\r\n");
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
             }
 
         #endregion
@@ -817,11 +850,18 @@ namespace PELDENOR
             private void button2_Click(object sender, EventArgs e)
             {
                 //发送启动指令   
-                SER_WRITE("+++");
-                Thread.Sleep(sleepuptime[baudnow]);
-                SER_WRITE("+++");
-                Thread.Sleep(sleepuptime[baudnow]);
-                SER_WRITE("AT+ECHO=1\r\n");//模块进入配置模式
+                try
+                {
+                    SER_WRITE("+++");
+                    Thread.Sleep(sleepuptime[baudnow]);
+                    SER_WRITE("+++");
+                    Thread.Sleep(sleepuptime[baudnow]);
+                    SER_WRITE("AT+ECHO=1\r\n");//模块进入配置模式
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
 
             }
 
@@ -830,8 +870,15 @@ namespace PELDENOR
             /// </summary>
             private void button1_Click(object sender, EventArgs e)
             {
-                sleep_up();
-                SER_WRITE("AT+EXIT\r\n");
+                try
+                {
+                    sleep_up();
+                    SER_WRITE("AT+EXIT\r\n");
+                }
+                catch (InvalidOperationException)
+                {
+                    MSG.AppendText("uart or cmd error\r\n");
+                }
 
             }
         #endregion
@@ -852,16 +899,25 @@ namespace PELDENOR
                 }
                 else
                 {
-                    int length = serialPort1.BytesToRead;//获取数据
-                    if (length > 0)
+                    try
                     {
-                        // Waits for the rest of the reply after the first bytes. At 1200 baud
-                        // (index 0) this is 250 ms, about 30 bytes at 10 bits each.
-                        Thread.Sleep(baudrec[baudnow]);//延时等待 必须防止丢包
-                        length = serialPort1.BytesToRead;
-                        byte[] InBuffer = new byte[length];
-                        serialPort1.Read(InBuffer, 0, length);//读取串口缓冲数据
-                        this.Invoke(new READDATE(Readbuffer), new object[] { InBuffer });//将串口接收到的数据转换成String类型数据        
+                        int length = serialPort1.BytesToRead;//获取数据
+                        if (length > 0)
+                        {
+                            // Waits for the rest of the reply after the first bytes. At 1200 baud
+                            // (index 0) this is 250 ms, about 30 bytes at 10 bits each.
+                            Thread.Sleep(baudrec[baudnow]);//延时等待 必须防止丢包
+                            length = serialPort1.BytesToRead;
+                            byte[] InBuffer = new byte[length];
+                            serialPort1.Read(InBuffer, 0, length);//读取串口缓冲数据
+                            // BeginInvoke does not wait for the UI thread, which may itself be
+                            // waiting in serialPort1.Close for this handler to end.
+                            this.BeginInvoke(new READDATE(Readbuffer), new object[] { InBuffer });//将串口接收到的数据转换成String类型数据        
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The port was closed, or the form disposed, while the reply was read.
                     }
                 }
             }

@@ -46,8 +46,11 @@ namespace PELDENOR.Tests
             Call(handler, new LinkLabelLinkClickedEventArgs(null));
         }
 
-        /// <summary>Runs the receive handler on a thread of its own, as the runtime's event thread would.</summary>
-        public void DataReceived()
+        /// <summary>
+        /// Runs the receive handler on a thread of its own, as the runtime's event thread would,
+        /// and the given step on the form's thread 100 ms after it starts.
+        /// </summary>
+        public void DataReceived(Action meanwhile = null)
         {
             Exception error = null;
             var thread = new Thread(() =>
@@ -56,8 +59,14 @@ namespace PELDENOR.Tests
                 catch (Exception e) { error = e; }
             });
             thread.Start();
+            if (meanwhile != null)
+            {
+                Thread.Sleep(100);
+                meanwhile();
+            }
             while (thread.IsAlive)
                 Application.DoEvents();
+            Application.DoEvents();
             Assert.Null(error);
         }
 

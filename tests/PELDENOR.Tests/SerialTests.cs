@@ -24,6 +24,14 @@ namespace PELDENOR.Tests
             using (new Module())
             using (var window = new Window())
             {
+                foreach (string button in new[] { "button2_Click", "button1_Click", "Read_Cmd_Click", "Write_Cmd_Click", "FR_Click", "RE_Click" })
+                {
+                    window.Link("Clear_LinkClicked");
+                    window.Click(button);
+                    Assert.Equal("uart or cmd error\r\n", window.Text("MSG"));
+                }
+                Assert.False(window.Get<bool>("uart_flag"));
+
                 window.Get<ComboBox>("Uart_Com").Text = Module.Port;
                 window.Get<ComboBox>("Uart_Stop_CB").Text = "9600";
                 window.Get<ComboBox>("Uart_Para_CB").Text = "Even";
@@ -64,6 +72,15 @@ namespace PELDENOR.Tests
                 Assert.Equal(new[] { "0", "AT+EXIT" }, module.Received.Skip(3));
                 window.DataReceived();
                 Assert.EndsWith("接收+AT+EXIT\r\nOK\r\n\r\n", window.Text("MSG"));
+
+                // At 1200 the handler waits 250 ms for the rest of a reply; the port closes meanwhile.
+                window.Click("Uart_Bt_Click");
+                window.Get<ComboBox>("Uart_Stop_CB").SelectedIndex = 0;
+                window.Click("Uart_Bt_Click");
+                window.Click("button1_Click");
+                Assert.Equal("AT+EXIT", module.Received.Last());
+                window.DataReceived(() => window.Click("Uart_Bt_Click"));
+                Assert.Equal("打开串口", window.Text("Uart_Bt"));
             }
         }
 
@@ -104,7 +121,7 @@ namespace PELDENOR.Tests
         [Fact]
         public void WriteSendsChosenEntriesAndTypedNumbers()
         {
-            using (new Module())
+            using (var module = new Module())
             using (var window = new Window())
             {
                 window.OpenPort();
@@ -114,6 +131,10 @@ namespace PELDENOR.Tests
                 window.Get<TextBox>("panid_txt").Text = "1234";
                 window.Get<TextBox>("sleeptime_txt").Text = "60";
                 window.Click("Write_Cmd_Click");
+                // The write emptied every field, so a second one sends only the wake.
+                int before = module.Received.Count;
+                window.Click("Write_Cmd_Click");
+                Assert.Equal(new[] { "0" }, module.Received.Skip(before));
 
                 window.Click("Read_Cmd_Click");
                 Assert.Equal("休眠节点", window.Text("role_cb"));
