@@ -6,10 +6,10 @@ namespace PELDENOR
         private System.Windows.Forms.Label Uart_Para;
         private System.Windows.Forms.ComboBox Uart_Para_CB;
         private System.Windows.Forms.Label Uart_Baud;
-        private System.Windows.Forms.ComboBox Uart_Stop_CB;
+        private System.Windows.Forms.ComboBox Uart_Baud_CB;
         private System.Windows.Forms.Label Uart_Com_Lb;
-        private System.Windows.Forms.Button RE;
-        private System.Windows.Forms.Button FR;
+        private System.Windows.Forms.Button Restore_Cmd;
+        private System.Windows.Forms.Button Reset_Cmd;
         private System.Windows.Forms.Button Write_Cmd;
         private System.Windows.Forms.Button Read_Cmd;
         private System.Windows.Forms.LinkLabel EN_LB;
@@ -89,11 +89,11 @@ namespace PELDENOR
             this.Uart_Para = new System.Windows.Forms.Label();
             this.Uart_Para_CB = new System.Windows.Forms.ComboBox();
             this.Uart_Baud = new System.Windows.Forms.Label();
-            this.Uart_Stop_CB = new System.Windows.Forms.ComboBox();
+            this.Uart_Baud_CB = new System.Windows.Forms.ComboBox();
             this.Enter_Cmd = new System.Windows.Forms.Button();
             this.Uart_Com_Lb = new System.Windows.Forms.Label();
-            this.RE = new System.Windows.Forms.Button();
-            this.FR = new System.Windows.Forms.Button();
+            this.Restore_Cmd = new System.Windows.Forms.Button();
+            this.Reset_Cmd = new System.Windows.Forms.Button();
             this.Write_Cmd = new System.Windows.Forms.Button();
             this.Read_Cmd = new System.Windows.Forms.Button();
             this.EN_LB = new System.Windows.Forms.LinkLabel();
@@ -151,11 +151,11 @@ namespace PELDENOR
             this.uart_panel.Controls.Add(this.Uart_Para);
             this.uart_panel.Controls.Add(this.Uart_Para_CB);
             this.uart_panel.Controls.Add(this.Uart_Baud);
-            this.uart_panel.Controls.Add(this.Uart_Stop_CB);
+            this.uart_panel.Controls.Add(this.Uart_Baud_CB);
             this.uart_panel.Controls.Add(this.Enter_Cmd);
             this.uart_panel.Controls.Add(this.Uart_Com_Lb);
-            this.uart_panel.Controls.Add(this.RE);
-            this.uart_panel.Controls.Add(this.FR);
+            this.uart_panel.Controls.Add(this.Restore_Cmd);
+            this.uart_panel.Controls.Add(this.Reset_Cmd);
             this.uart_panel.Controls.Add(this.Write_Cmd);
             this.uart_panel.Controls.Add(this.Read_Cmd);
             this.uart_panel.Controls.Add(this.EN_LB);
@@ -177,7 +177,7 @@ namespace PELDENOR
             this.Enter_Trans.TabIndex = 29;
             this.Enter_Trans.Text = "透传模式";
             this.Enter_Trans.UseVisualStyleBackColor = true;
-            this.Enter_Trans.Click += new System.EventHandler(this.button1_Click);
+            this.Enter_Trans.Click += new System.EventHandler(this.Enter_Trans_Click);
             // 
             // Uart_Para
             // 
@@ -213,10 +213,10 @@ namespace PELDENOR
             this.Uart_Baud.TabIndex = 25;
             this.Uart_Baud.Text = "波特率";
             // 
-            // Uart_Stop_CB
+            // Uart_Baud_CB
             // 
-            this.Uart_Stop_CB.FormattingEnabled = true;
-            this.Uart_Stop_CB.Items.AddRange(new object[] {
+            this.Uart_Baud_CB.FormattingEnabled = true;
+            this.Uart_Baud_CB.Items.AddRange(new object[] {
             "1200",
             "2400",
             "4800",
@@ -225,12 +225,12 @@ namespace PELDENOR
             "38400",
             "57600",
             "115200"});
-            this.Uart_Stop_CB.Location = new System.Drawing.Point(63, 9);
-            this.Uart_Stop_CB.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.Uart_Stop_CB.Name = "Uart_Stop_CB";
-            this.Uart_Stop_CB.Size = new System.Drawing.Size(92, 23);
-            this.Uart_Stop_CB.TabIndex = 24;
-            this.Uart_Stop_CB.Text = "115200";
+            this.Uart_Baud_CB.Location = new System.Drawing.Point(63, 9);
+            this.Uart_Baud_CB.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.Uart_Baud_CB.Name = "Uart_Baud_CB";
+            this.Uart_Baud_CB.Size = new System.Drawing.Size(92, 23);
+            this.Uart_Baud_CB.TabIndex = 24;
+            this.Uart_Baud_CB.Text = "115200";
             // 
             // Enter_Cmd
             // 
@@ -241,7 +241,7 @@ namespace PELDENOR
             this.Enter_Cmd.TabIndex = 28;
             this.Enter_Cmd.Text = "配置模式";
             this.Enter_Cmd.UseVisualStyleBackColor = true;
-            this.Enter_Cmd.Click += new System.EventHandler(this.button2_Click);
+            this.Enter_Cmd.Click += new System.EventHandler(this.Enter_Cmd_Click);
             // 
             // Uart_Com_Lb
             // 
@@ -253,27 +253,27 @@ namespace PELDENOR
             this.Uart_Com_Lb.TabIndex = 23;
             this.Uart_Com_Lb.Text = "串口";
             // 
-            // RE
+            // Restore_Cmd
             // 
-            this.RE.Location = new System.Drawing.Point(618, 44);
-            this.RE.Margin = new System.Windows.Forms.Padding(4);
-            this.RE.Name = "RE";
-            this.RE.Size = new System.Drawing.Size(100, 29);
-            this.RE.TabIndex = 22;
-            this.RE.Text = "恢复出厂";
-            this.RE.UseVisualStyleBackColor = true;
-            this.RE.Click += new System.EventHandler(this.RE_Click);
+            this.Restore_Cmd.Location = new System.Drawing.Point(618, 44);
+            this.Restore_Cmd.Margin = new System.Windows.Forms.Padding(4);
+            this.Restore_Cmd.Name = "Restore_Cmd";
+            this.Restore_Cmd.Size = new System.Drawing.Size(100, 29);
+            this.Restore_Cmd.TabIndex = 22;
+            this.Restore_Cmd.Text = "恢复出厂";
+            this.Restore_Cmd.UseVisualStyleBackColor = true;
+            this.Restore_Cmd.Click += new System.EventHandler(this.Restore_Cmd_Click);
             // 
-            // FR
+            // Reset_Cmd
             // 
-            this.FR.Location = new System.Drawing.Point(618, 5);
-            this.FR.Margin = new System.Windows.Forms.Padding(4);
-            this.FR.Name = "FR";
-            this.FR.Size = new System.Drawing.Size(100, 29);
-            this.FR.TabIndex = 21;
-            this.FR.Text = "模块复位";
-            this.FR.UseVisualStyleBackColor = true;
-            this.FR.Click += new System.EventHandler(this.FR_Click);
+            this.Reset_Cmd.Location = new System.Drawing.Point(618, 5);
+            this.Reset_Cmd.Margin = new System.Windows.Forms.Padding(4);
+            this.Reset_Cmd.Name = "Reset_Cmd";
+            this.Reset_Cmd.Size = new System.Drawing.Size(100, 29);
+            this.Reset_Cmd.TabIndex = 21;
+            this.Reset_Cmd.Text = "模块复位";
+            this.Reset_Cmd.UseVisualStyleBackColor = true;
+            this.Reset_Cmd.Click += new System.EventHandler(this.Reset_Cmd_Click);
             // 
             // Write_Cmd
             // 

@@ -22,7 +22,7 @@ namespace PELDENOR
         int language = 0;
         /// <summary>
         /// The three tables are indexed by baudnow, the position of the chosen rate in
-        /// Uart_Stop_CB. Index 0 is 1200 and index 7 is 115200, so slower rates get longer waits.
+        /// Uart_Baud_CB. Index 0 is 1200 and index 7 is 115200, so slower rates get longer waits.
         /// Only the first eight entries can be reached from that list.
         /// </summary>
         int[] baudsend = new int[10] {500,260,140,80,40,30,20,20,20,20};
@@ -94,7 +94,7 @@ namespace PELDENOR
                             /*打开串口*/
                             serialPort1.PortName = Uart_Com.Text;//选择串口
                             // A non-numeric rate throws and lands in the catch below.
-                            serialPort1.BaudRate = Convert.ToInt32(Uart_Stop_CB.Text);//串口波特率
+                            serialPort1.BaudRate = Convert.ToInt32(Uart_Baud_CB.Text);//串口波特率
                             // Uart_Para_CB lists None, Odd, Even in the order of the Parity values
                             // 0, 1, 2, so the index is cast directly. Adding items out of that
                             // order breaks the cast.
@@ -103,7 +103,7 @@ namespace PELDENOR
                             Uart_Bt.Text = "关闭串口";//关闭时点击
                             // baudnow changes only after Open succeeds, and it picks the timing
                             // entry for all waits.
-                            baudnow = Uart_Stop_CB.SelectedIndex;
+                            baudnow = Uart_Baud_CB.SelectedIndex;
                             uart_flag = false;
                         }
                     }
@@ -131,11 +131,11 @@ namespace PELDENOR
                         {
                             /*打开串口*/
                             serialPort1.PortName = Uart_Com.Text;//选择串口
-                            serialPort1.BaudRate = Convert.ToInt32(Uart_Stop_CB.Text);//串口波特率
+                            serialPort1.BaudRate = Convert.ToInt32(Uart_Baud_CB.Text);//串口波特率
                             serialPort1.Parity = (Parity)Uart_Para_CB.SelectedIndex;//串口校验位
                             serialPort1.Open();
                             Uart_Bt.Text = "Close Uart";//关闭时点击
-                            baudnow = Uart_Stop_CB.SelectedIndex;
+                            baudnow = Uart_Baud_CB.SelectedIndex;
                             uart_flag = false;
                         }
                     }
@@ -462,7 +462,7 @@ namespace PELDENOR
             /// <summary>
             /// 复位
             /// </summary>
-            private void FR_Click(object sender, EventArgs e)
+            private void Reset_Cmd_Click(object sender, EventArgs e)
             {
                 // There is no wait and no reply handling here; whatever the module answers reaches
                 // the log through DataReceived.
@@ -481,7 +481,7 @@ namespace PELDENOR
             /// <summary>
             /// 恢复出厂
             /// </summary>
-            private void RE_Click(object sender, EventArgs e)
+            private void Restore_Cmd_Click(object sender, EventArgs e)
             {
                 try
                 {
@@ -847,7 +847,7 @@ namespace PELDENOR
             /// Enters configuration mode by sending "+++" twice, with the rate's wake time between
             /// and after, then AT+ECHO=1. The gaps come from sleepuptime, as in sleep_up.
             /// </summary>
-            private void button2_Click(object sender, EventArgs e)
+            private void Enter_Cmd_Click(object sender, EventArgs e)
             {
                 //发送启动指令   
                 try
@@ -866,9 +866,9 @@ namespace PELDENOR
             }
 
             /// <summary>
-            /// Bound to Enter_Trans; wakes the module, then sends AT+EXIT.
+            /// Returns to transparent mode: wakes the module, then sends AT+EXIT.
             /// </summary>
-            private void button1_Click(object sender, EventArgs e)
+            private void Enter_Trans_Click(object sender, EventArgs e)
             {
                 try
                 {
@@ -1079,8 +1079,8 @@ namespace PELDENOR
                 Uart_Para.Text = "校验位";
                 Read_Cmd.Text = "参数读取";
                 Write_Cmd.Text = "参数写入";
-                FR.Text = "模块复位";
-                RE.Text = "恢复出厂";
+                Reset_Cmd.Text = "模块复位";
+                Restore_Cmd.Text = "恢复出厂";
                 Uart_Com_Lb.Text = "串口";
 
                 // Either spelling is accepted so the open or closed state carries across a
@@ -1121,8 +1121,8 @@ namespace PELDENOR
                 Uart_Para.Text = "Para";
                 Read_Cmd.Text = "Read";
                 Write_Cmd.Text = "Write";
-                FR.Text = "Reset";
-                RE.Text = "Restore";
+                Reset_Cmd.Text = "Reset";
+                Restore_Cmd.Text = "Restore";
                 Uart_Com_Lb.Text = "Uart";
                 if (Uart_Bt.Text == "打开串口" || Uart_Bt.Text == "Open Uart")
                 {

@@ -24,7 +24,7 @@ namespace PELDENOR.Tests
             using (new Module())
             using (var window = new Window())
             {
-                foreach (string button in new[] { "button2_Click", "button1_Click", "Read_Cmd_Click", "Write_Cmd_Click", "FR_Click", "RE_Click" })
+                foreach (string button in new[] { "Enter_Cmd_Click", "Enter_Trans_Click", "Read_Cmd_Click", "Write_Cmd_Click", "Reset_Cmd_Click", "Restore_Cmd_Click" })
                 {
                     window.Link("Clear_LinkClicked");
                     window.Click(button);
@@ -33,7 +33,7 @@ namespace PELDENOR.Tests
                 Assert.False(window.Get<bool>("uart_flag"));
 
                 window.Get<ComboBox>("Uart_Com").Text = Module.Port;
-                window.Get<ComboBox>("Uart_Stop_CB").Text = "9600";
+                window.Get<ComboBox>("Uart_Baud_CB").Text = "9600";
                 window.Get<ComboBox>("Uart_Para_CB").Text = "Even";
                 window.Click("Uart_Bt_Click");
                 var port = window.Get<SerialPort>("serialPort1");
@@ -63,21 +63,21 @@ namespace PELDENOR.Tests
             using (var window = new Window())
             {
                 window.OpenPort();
-                window.Click("button2_Click");
+                window.Click("Enter_Cmd_Click");
                 Assert.Equal(new[] { "+++", "+++", "AT+ECHO=1" }, module.Received);
                 window.DataReceived();
                 Assert.EndsWith("接收+OK\r\nOK\r\nOK\r\n\r\n", window.Text("MSG"));
 
-                window.Click("button1_Click");
+                window.Click("Enter_Trans_Click");
                 Assert.Equal(new[] { "0", "AT+EXIT" }, module.Received.Skip(3));
                 window.DataReceived();
                 Assert.EndsWith("接收+AT+EXIT\r\nOK\r\n\r\n", window.Text("MSG"));
 
                 // At 1200 the handler waits 250 ms for the rest of a reply; the port closes meanwhile.
                 window.Click("Uart_Bt_Click");
-                window.Get<ComboBox>("Uart_Stop_CB").SelectedIndex = 0;
+                window.Get<ComboBox>("Uart_Baud_CB").SelectedIndex = 0;
                 window.Click("Uart_Bt_Click");
-                window.Click("button1_Click");
+                window.Click("Enter_Trans_Click");
                 Assert.Equal("AT+EXIT", module.Received.Last());
                 window.DataReceived(() => window.Click("Uart_Bt_Click"));
                 Assert.Equal("打开串口", window.Text("Uart_Bt"));
@@ -112,7 +112,7 @@ namespace PELDENOR.Tests
                 // Without echo the value is the reply's first line; with echo, the line after the command.
                 window.Click("Read_Cmd_Click");
                 AssertFactoryValues(window);
-                window.Click("button2_Click");
+                window.Click("Enter_Cmd_Click");
                 window.Click("Read_Cmd_Click");
                 AssertFactoryValues(window);
             }
@@ -174,14 +174,14 @@ namespace PELDENOR.Tests
             using (var window = new Window())
             {
                 window.OpenPort();
-                window.Click("FR_Click");
+                window.Click("Reset_Cmd_Click");
                 Assert.Equal(new[] { "0", "AT+RSTART" }, module.Received);
 
                 window.Click("Read_Cmd_Click");
                 window.Get<ComboBox>("role_cb").SelectedIndex = 0;
                 window.Get<TextBox>("panid_txt").Text = "1";
                 window.Click("Write_Cmd_Click");
-                window.Click("RE_Click");
+                window.Click("Restore_Cmd_Click");
                 Assert.Equal("AT+DFCFG", module.Received.Last());
                 window.Click("Read_Cmd_Click");
                 AssertFactoryValues(window);
