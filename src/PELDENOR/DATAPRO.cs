@@ -20,9 +20,9 @@ namespace PELDENOR
                 t1[0] = a;
                 t1[1] = b;
                 c.CopyTo(t1, 2);
-                // dateAdd wraps the body with 0x55, a length byte and an XOR checksum, so the
+                // dataAdd wraps the body with 0x55, a length byte and an XOR checksum, so the
                 // result is body length plus 3.
-                byte[] t2 = dateAdd(t1);
+                byte[] t2 = dataAdd(t1);
                 return t2;
             }
             else
@@ -30,7 +30,7 @@ namespace PELDENOR
                 byte[] t1 = new byte[2];
                 t1[0] = a;
                 t1[1] = b;
-                byte[] t2 = dateAdd(t1);
+                byte[] t2 = dataAdd(t1);
                 return t2;
             }
         }
@@ -67,7 +67,7 @@ namespace PELDENOR
         /// <summary>
         /// 在一帧数据的头部添加0x55，组合为 55 长度 数据 异或校验
         /// </summary>
-        public byte[] dateAdd(byte[] data)
+        public byte[] dataAdd(byte[] data)
         {
             byte[] newByte = new byte[data.Length + 3];
             newByte[0] = 0x55;
@@ -110,7 +110,7 @@ namespace PELDENOR
         /// <summary>
         /// 将字节数组转换为字符串显示
         /// </summary>
-        public string ArrToStr1(byte[] arr)
+        public string ArrToStr(byte[] arr)
         {
             string str = "";
 
@@ -185,9 +185,9 @@ namespace PELDENOR
             return str;
         }
         /// <summary>
-        /// 将字节数组按ASCLL码转换为字符串
+        /// 将字节数组按ASCII码转换为字符串
         /// </summary>
-        public string BYTE_TO_ASCLL(byte[] data)
+        public string BYTE_TO_ASCII(byte[] data)
         {
             // Bytes above 0x7F decode to '?', and the text is uppercased.
             string str = Encoding.ASCII.GetString(data).ToUpper();

@@ -38,8 +38,8 @@ namespace PELDENOR
         bool uart_flag = false;
         bool send_enable = true;
 
-        private delegate void CMDDATE(byte[] readdate, CMD.CMD_ATT temp_att);
-        private delegate void READDATE(byte[] readdate);
+        private delegate void CMDDATA(byte[] readdata, CMD.CMD_ATT temp_att);
+        private delegate void READDATA(byte[] readdata);
 
         #endregion
 
@@ -205,7 +205,7 @@ namespace PELDENOR
                     serialPort1.Read(InBuffer, 0, length);//读取串口缓冲数据
                     // This runs on the UI thread during read_cmd, so Invoke calls cmddata_pro
                     // directly and the field is filled before the next query goes out.
-                    this.Invoke(new CMDDATE(cmddata_pro),new object[] { InBuffer, temp_att });//将串口接收到的数据转换成String类型数据        
+                    this.Invoke(new CMDDATA(cmddata_pro),new object[] { InBuffer, temp_att });//将串口接收到的数据转换成String类型数据        
                 }
             }
 
@@ -270,13 +270,13 @@ namespace PELDENOR
                                 // cmd_type 0 means a combo and 1 a text box. A control with no
                                 // parameter list is treated as a text box whatever the attribute
                                 // says.
-                                int int_temp = att.cmd_type;
+                                int control_type = att.cmd_type;
                                 if (cmd_control.CMD_PARA_LIST == null)
                                 {
-                                    int_temp = 1;
+                                    control_type = 1;
                                 }
 
-                                switch (int_temp)
+                                switch (control_type)
                                 {
                                     case 0:
                                         {
@@ -912,7 +912,7 @@ namespace PELDENOR
                             serialPort1.Read(InBuffer, 0, length);//读取串口缓冲数据
                             // BeginInvoke does not wait for the UI thread, which may itself be
                             // waiting in serialPort1.Close for this handler to end.
-                            this.BeginInvoke(new READDATE(Readbuffer), new object[] { InBuffer });//将串口接收到的数据转换成String类型数据        
+                            this.BeginInvoke(new READDATA(Readbuffer), new object[] { InBuffer });//将串口接收到的数据转换成String类型数据        
                         }
                     }
                     catch (InvalidOperationException)
