@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Text;
 
 namespace PELDENOR
@@ -22,16 +21,14 @@ namespace PELDENOR
                 c.CopyTo(t1, 2);
                 // dataAdd wraps the body with 0x55, a length byte and an XOR checksum, so the
                 // result is body length plus 3.
-                byte[] t2 = dataAdd(t1);
-                return t2;
+                return dataAdd(t1);
             }
             else
             {
                 byte[] t1 = new byte[2];
                 t1[0] = a;
                 t1[1] = b;
-                byte[] t2 = dataAdd(t1);
-                return t2;
+                return dataAdd(t1);
             }
         }
         /// <summary>
@@ -61,8 +58,7 @@ namespace PELDENOR
             }
             // Result is 0xFF minus the wrapped sum, e.g. bytes 0x10 and 0x20 give 0xFF - 0x30 =
             // 0xCF.
-            code = (byte)(0xff - code);
-            return code;
+            return (byte)(0xff - code);
         }
         /// <summary>
         /// 在一帧数据的头部添加0x55，组合为 55 长度 数据 异或校验
@@ -71,7 +67,6 @@ namespace PELDENOR
         {
             byte[] newByte = new byte[data.Length + 3];
             newByte[0] = 0x55;
-            byte checkNum;
             for (int i = 0; i < data.Length; i++)
             {
                 // Payload starts at offset 2, leaving room for 0x55 and the length byte.
@@ -79,8 +74,7 @@ namespace PELDENOR
 
             }
             // Checksum covers only the payload, not the 0x55 header or the length byte.
-            checkNum = Get_CheckXor(data);
-            newByte[newByte.Length - 1] = checkNum;
+            newByte[newByte.Length - 1] = Get_CheckXor(data);
             // Length counts payload plus checksum, e.g. a 3-byte payload makes a 6-byte frame with
             // length byte 4; a payload over 253 bytes wraps this byte.
             newByte[1] = (byte)(newByte.Length - 2);
@@ -181,8 +175,7 @@ namespace PELDENOR
                 stASCII[i] = Convert.ToChar(chartemp);///在把int类型转换为 Ascii码
             }
 
-            string str = new string(stASCII);/// 把Ascii转换成string类型
-            return str;
+            return new string(stASCII);/// 把Ascii转换成string类型
         }
         /// <summary>
         /// 将字节数组按ASCII码转换为字符串
@@ -190,8 +183,7 @@ namespace PELDENOR
         public string BYTE_TO_ASCII(byte[] data)
         {
             // Bytes above 0x7F decode to '?', and the text is uppercased.
-            string str = Encoding.ASCII.GetString(data).ToUpper();
-            return str;
+            return Encoding.ASCII.GetString(data).ToUpper();
         }
 
         /// <summary>
@@ -208,7 +200,7 @@ namespace PELDENOR
             {
                 buff[i] = Convert.ToByte(tmpary[i], 16);
             }
-            return (buff);
+            return buff;
         }
         /// <summary>
         /// 字符转换为字节数组
@@ -218,8 +210,7 @@ namespace PELDENOR
         {
             // Encoding.Default is the system ANSI code page, so the bytes depend on the machine's
             // locale.
-            byte[] str_array = System.Text.Encoding.Default.GetBytes(str);
-            return str_array;
+            return System.Text.Encoding.Default.GetBytes(str);
         }
         #endregion
     }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using System.Resources;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Diagnostics;
@@ -229,8 +227,7 @@ namespace PELDENOR
                     if (att.p == CMD.P.R || att.p == CMD.P.RW)
                     {
                         //查询
-                        string st = "AT+" + att.CMD +"=?" + "\r\n";
-                        SER_WRITE(st);
+                        SER_WRITE("AT+" + att.CMD + "=?\r\n");
                         // At 115200 this is 20 + 50 = 70 ms per query; at 1200 it is 550 ms.
                         Delay(baudsend[baudnow] + 50);//等待等待命令发送完毕，加入延时
                         cmd_processing(att);
@@ -239,8 +236,7 @@ namespace PELDENOR
                     else if (att.p == CMD.P.RS)
                     {
                         //查询
-                        string st = att.CMD;
-                        SER_WRITE(st);
+                        SER_WRITE(att.CMD);
                         Delay(baudsend[baudnow] + 50);//等待等待命令发送完毕，加入延时
                         cmd_processing(att);
 
@@ -1060,7 +1056,7 @@ namespace PELDENOR
                 //页面标题
                 cmd_seting.Text = "参数配置";
                 //页面按钮
-                role_lb.Text = "工作模式"; ;
+                role_lb.Text = "工作模式";
                 transmode_lb.Text = "传输模式";
                 power_lb.Text = "发射功率";
                 panid_lb.Text = "PANID";
@@ -1102,7 +1098,7 @@ namespace PELDENOR
                 //页面标题
                 cmd_seting.Text = "Cmd Setting";
                 //页面按钮
-                role_lb.Text = "Role"; ;
+                role_lb.Text = "Role";
                 transmode_lb.Text = "Transmode";
                 power_lb.Text = "Power";
                 panid_lb.Text = "PANID";
